@@ -22,7 +22,6 @@ namespace ObjCRuntime
 		};
 
 		static readonly Dictionary<string, Obj> classes = new Dictionary<string, Obj> {
-			["NSObject"] = new ClassObj (() => new Obj ()),
 			["NSCoder"] = new ClassObj (() => new Obj ()),
 			["NSMutableArray"] = new ClassObj (() => new MutableArray ()),
 			["NSWindow"] = new ClassObj (() => new Window ()),
